@@ -21,6 +21,7 @@ namespace JalmeRix.Resources
                                             "Name " + name + " is not unique.",
                                             InputMessageBox_Model.InputMessageBox_Types.MessageBox,
                                             ""));
+            IMsgBox_Result.ShowDialog();
         }
     }
 }

@@ -12,7 +12,7 @@ namespace JalmeRix.ViewModels {
             set { about = value; }
         }
 
-        public AboutBox_ViewModel(List<string> additionalStatements = null) {
+        public AboutBox_ViewModel(List<string> additionalStatements) {
             // CompanyName
             About.CompanyName = ApplicationDetails.CompanyName;
 
