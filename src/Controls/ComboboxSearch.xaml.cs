@@ -35,6 +35,14 @@ namespace JalmeRix.Controls
             cb.Focus();
         }
 
+        /// <summary>
+        /// Enter searches for the text in the box, or for the item just picked from the list.
+        /// </summary>
+        private void CbSearch_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.Key == Key.Enter) Search();
+        }
+
         //--------#search#--------//
         public delegate bool ActionOnSearchHandler(object obj);
         /// <summary>
