@@ -282,8 +282,8 @@ namespace JalmeRix.Models
         }
 
         /// <summary>
-        /// This constructor does not attach the collection handlers, so ItemsHasChanged and
-        /// RemainingItemsHasChanged stay silent until RebuildEvents is called.
+        /// This constructor does not attach the collection handlers, so ListHasChanged,
+        /// ItemsHasChanged and RemainingItemsHasChanged stay silent until RebuildEvents is called.
         /// </summary>
         public ConfigItem_InOutList_Model()
         {
@@ -304,6 +304,7 @@ namespace JalmeRix.Models
 
             this.RemainingItems = new ObservableCollection<object>();
             this.Items = new ObservableCollection<object>();
+            Items.CollectionChanged += Items_CollectionChanged;
             Items.CollectionChanged += Items_CollectionChanged2;
             RemainingItems.CollectionChanged += RemainingItems_CollectionChanged;
         }
@@ -314,6 +315,8 @@ namespace JalmeRix.Models
         /// </summary>
         public void RebuildEvents()
         {
+            Items.CollectionChanged -= Items_CollectionChanged;
+            Items.CollectionChanged += Items_CollectionChanged;
             Items.CollectionChanged -= Items_CollectionChanged2;
             Items.CollectionChanged += Items_CollectionChanged2;
             RemainingItems.CollectionChanged -= RemainingItems_CollectionChanged;
@@ -327,8 +330,7 @@ namespace JalmeRix.Models
         NotifyCollectionChangedEventHandler _ListHasChanged;
 
         /// <summary>
-        /// Nothing in this class raises this event, because Items_CollectionChanged is never
-        /// subscribed.
+        /// Raised through Items_CollectionChanged, which the constructor and RebuildEvents attach.
         /// </summary>
         public event NotifyCollectionChangedEventHandler ListHasChanged
         {

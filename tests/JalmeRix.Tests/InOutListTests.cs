@@ -1,3 +1,5 @@
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using System.Linq;
 using System.Xml.Linq;
 using Elviria_MCB.Models;
@@ -83,6 +85,26 @@ namespace JalmeRix.Tests
             var result = model.Validate();
             Assert.False(result.IsValid);
             Assert.Equal("Feeds has invalid items (Item found in RemainingItems)", result.Message);
+        }
+
+        [Fact]
+        public void ListHasChanged_ReportsEveryChangeToTheEntries()
+        {
+            var model = new ConfigItem_InOutList_Model("Feeds", "Feeds", true, "");
+            var actions = new System.Collections.Generic.List<NotifyCollectionChangedAction>();
+            model.ListHasChanged += (s, e) => actions.Add(e.Action);
+            var alpha = Config("Alpha");
+            model.AddToRemainingItems(alpha);
+
+            model.MoveToItems(alpha);
+            model.MoveToRemainingItems(alpha);
+            Assert.Equal(new[] { NotifyCollectionChangedAction.Add, NotifyCollectionChangedAction.Remove }, actions);
+
+            model.Items = new ObservableCollection<object>();
+            model.RebuildEvents();
+            model.RebuildEvents();
+            model.MoveToItems(alpha);
+            Assert.Equal(3, actions.Count);
         }
     }
 }
