@@ -23,8 +23,8 @@ namespace JalmeRix.Converters
             }
          }
 
-         // Convert and ConvertBack hand off to each other for unmatched types, so a value that is
-         // neither a Visibility nor a string recurses until the stack overflows.
+         // Anything else is handed to ConvertBack, which gives a string back as a Visibility and
+         // answers any other value with UnsetValue.
          return ConvertBack(value,targetType,parameter,culture);
       }
 
@@ -43,7 +43,7 @@ namespace JalmeRix.Converters
             }
          }
 
-         return Convert(value, targetType, parameter, culture);
+         return value is Visibility ? Convert(value, targetType, parameter, culture) : DependencyProperty.UnsetValue;
       }
    }
 }
