@@ -86,16 +86,18 @@ namespace JalmeRix.Models
       {
          ValidationResult vr = new ValidationResult(true, "");
 
-         // When Required is set, only Input is checked and Input_Two is never validated.
-         // Required_Two counts only when Required is false.
+         // Each required box is checked in turn; the first empty one is reported.
          if(Required)
          {
             // A null Input throws here rather than failing validation.
             vr.IsValid = Input.Equals("") ? false : true;
             vr.Message = Input.Equals("") ? Entry + " Input is empty" : "";
-            return vr;
+            if(!vr.IsValid)
+            {
+               return vr;
+            }
          }
-         else if(Required_Two)
+         if(Required_Two)
          {
             vr.IsValid = Input_Two.Equals("") ? false : true;
             // The message uses Entry, not Title_Two, to name the second field.

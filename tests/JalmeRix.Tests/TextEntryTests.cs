@@ -40,11 +40,15 @@ namespace JalmeRix.Tests
         }
 
         [Fact]
-        public void DoubleTextBox_ChecksTheFirstBoxWhenRequiredElseTheSecond()
+        public void DoubleTextBox_ChecksEachRequiredBox()
         {
             var first = new ConfigItem_DoubleTextBox_Model("Sender", "Name", true, "", "Address", true);
             first.Input_Two = "jo@example.com";
             Assert.Equal("Sender Input is empty", first.Validate().Message);
+
+            var both = new ConfigItem_DoubleTextBox_Model("Sender", "Name", true, "", "Address", true);
+            both.Input = "Jo Bloggs";
+            Assert.Equal("Sender Input Two is empty", both.Validate().Message);
 
             var second = new ConfigItem_DoubleTextBox_Model("Sender", "Name", false, "", "Address", true);
             var result = second.Validate();
