@@ -36,9 +36,9 @@ namespace JalmeRix.Models
       {
          foreach(DropDownItem li in ListItems)
          {
-            // Matches on ListItem, ignoring case, unlike the plain drop-down, which matches
-            // DisplayItem.
-            if (li.ListItem.Equals(listItem, StringComparison.InvariantCultureIgnoreCase))
+            // Matches on DisplayItem, ignoring case, as the plain drop-down does: the list shows
+            // DisplayItem and the control writes it to Input.
+            if (li.DisplayItem.Equals(listItem, StringComparison.InvariantCultureIgnoreCase))
             {
                return true;
             }
@@ -57,10 +57,11 @@ namespace JalmeRix.Models
 
          if(Required)
          {
-            if(FindItem(Input))
+            vr = base.Validate();
+            if(vr.IsValid && !FindItem(Input))
             {
-               // The base result is discarded. This method always returns a valid result.
-               base.Validate();
+               vr.IsValid = false;
+               vr.Message = Entry + " List does not contain " + Input;
             }
          }
 

@@ -1,7 +1,8 @@
 namespace Elviria_MCB.Models
 {
    /// <summary>
-   /// One entry of a drop-down list: ListItem is the value matched on, DisplayItem the text shown.
+   /// One entry of a drop-down list: DisplayItem is the text shown and matched on, ListItem the
+   /// value behind it.
    /// </summary>
    public class DropDownItem
    {

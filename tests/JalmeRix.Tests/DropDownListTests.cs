@@ -63,5 +63,20 @@ namespace JalmeRix.Tests
 
             Assert.Equal("Input", changed);
         }
+
+        [Fact]
+        public void EditableDropDownList_RequiredInputMustBeAListedItem()
+        {
+            var model = new ConfigItem_DropDownList_EditableTextBox_Model("Colour", "Colour", true, Colours(), "");
+            Assert.Equal("Colour Input is empty", model.Validate().Message);
+
+            model.Input = "Blue";
+            var result = model.Validate();
+            Assert.False(result.IsValid);
+            Assert.Equal("Colour List does not contain Blue", result.Message);
+
+            model.Input = "Red";
+            Assert.True(model.Validate().IsValid);
+        }
     }
 }
