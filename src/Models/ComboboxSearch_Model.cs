@@ -7,8 +7,7 @@ using System.Linq;
 namespace JalmeRix.Models
 {
     /// <summary>
-    /// One search string shown in the recent-search list. The id is a process-wide counter, used
-    /// only inside the hash.
+    /// One search string shown in the recent-search list. The id is a process-wide counter.
     /// </summary>
     public class ComboboxSearchItem
     {
@@ -49,10 +48,8 @@ namespace JalmeRix.Models
         {
             int hash = 17;
             
-            // The hash mixes in id while Equals ignores it, so equal items can hash differently.
-            // Throws if data is null.
+            // Like Equals, the hash uses data alone. Throws if data is null.
             hash = hash * 23 + data.GetHashCode();
-            hash = hash * 23 + id.GetHashCode();
             return hash;
         }
 
