@@ -87,13 +87,15 @@ namespace JalmeRix.Models
             set
             {
                 // Skips the update when the new item has the same text as the current one. A null
-                // value throws here once an item is selected, and throws below when none is
-                // selected yet.
-                if (!(selectedItem != null && ((selectedItem.data == value.data))))
+                // value clears the selection and leaves the typed text alone.
+                if (!(selectedItem != null && value != null && ((selectedItem.data == value.data))))
                 {
                     selectedItem = value;
                     OnPropertyChanged("SelectedItem");
-                    RecentText = selectedItem.data;
+                    if (selectedItem != null)
+                    {
+                        RecentText = selectedItem.data;
+                    }
                 }
             }
         }

@@ -42,6 +42,20 @@ namespace JalmeRix.Tests
         }
 
         [Fact]
+        public void SelectedItem_ClearingTheSelectionKeepsTheTypedText()
+        {
+            var model = new ComboboxSearch_Model();
+            model.SelectedItem = null;
+
+            model.SetSelectedItem("picked");
+            model.RecentText = "typed";
+            model.SelectedItem = null;
+
+            Assert.Null(model.SelectedItem);
+            Assert.Equal("typed", model.RecentText);
+        }
+
+        [Fact]
         public void AddRecentItem_MovesARepeatToTheTopAndDropsTheOldest()
         {
             var model = new ComboboxSearch_Model("a,b,c");
