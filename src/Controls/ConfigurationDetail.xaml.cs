@@ -17,7 +17,7 @@ namespace JalmeRix.Controls
         public event System.Windows.Input.MouseButtonEventHandler Cancel;
         public event System.Windows.Input.MouseButtonEventHandler Upload;
 
-        public static readonly DependencyProperty ConfigurationDetail_ViewModel_Property = DependencyProperty.Register("ConfigurationDetail_ViewModel", typeof(ViewModels.ConfigurationDetail_ViewModel), typeof(InputMessageBox));
+        public static readonly DependencyProperty ConfigurationDetail_ViewModel_Property = DependencyProperty.Register("ConfigurationDetail_ViewModel", typeof(ViewModels.ConfigurationDetail_ViewModel), typeof(ConfigurationDetail));
         public ViewModels.ConfigurationDetail_ViewModel ConfigurationDetail_ViewModel
         {
             get { return (ViewModels.ConfigurationDetail_ViewModel)GetValue(ConfigurationDetail_ViewModel_Property); }
