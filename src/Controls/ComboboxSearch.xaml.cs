@@ -14,11 +14,11 @@ namespace JalmeRix.Controls
     /// </summary>
     public partial class ComboboxSearch : UserControl
     {
-        public static readonly DependencyProperty ECModel_Property = DependencyProperty.Register("CbSearchModel", typeof(ComboboxSearch_Model), typeof(ComboboxSearch));
+        public static readonly DependencyProperty CbSearchModel_Property = DependencyProperty.Register("CbSearchModel", typeof(ComboboxSearch_Model), typeof(ComboboxSearch));
         public ComboboxSearch_Model CbSearchModel
         {
-            get { return (ComboboxSearch_Model)GetValue(ECModel_Property); }
-            set { SetValue(ECModel_Property, value); }
+            get { return (ComboboxSearch_Model)GetValue(CbSearchModel_Property); }
+            set { SetValue(CbSearchModel_Property, value); }
         }
         public ComboboxSearch()
         {
