@@ -63,10 +63,9 @@ namespace JalmeRix.Controls
             this.Close();
         }
 
-        private void DoubleClick_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        private void DoubleClick_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            // Wired to MouseLeftButtonDown in the XAML; the second press of a double click accepts
-            // the current selection like OK.
+            // The second press of a double click accepts the current selection like OK.
             if (e.ClickCount == 2)
             {
                 ConfigFileList.OKClicked = true;
