@@ -164,15 +164,15 @@ namespace JalmeRix.Models
 
         public bool Search()
         {
-            var temptest = SelectedItem == null;
-            var temptest2 = string.IsNullOrWhiteSpace(RecentText);
+            var isSelectedItemNull = SelectedItem == null;
+            var isRecentTextEmpty = string.IsNullOrWhiteSpace(RecentText);
             // Reduces to "blank text": any blank text searches for the empty string, whatever the
             // selection.
-            if ((temptest && temptest2) || (!temptest && temptest2))
+            if ((isSelectedItemNull && isRecentTextEmpty) || (!isSelectedItemNull && isRecentTextEmpty))
             {
                 return FindInfo(string.Empty);
             }
-            else if (temptest)
+            else if (isSelectedItemNull)
             {
                 return FindInfo(RecentText);
             }
