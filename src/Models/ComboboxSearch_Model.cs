@@ -290,8 +290,7 @@ namespace JalmeRix.Models
         {
             // No trimming or filtering is done, so "a,,b" adds an empty entry, and duplicates are
             // kept. The length limit is not applied here either.
-            var tempData = recentData.Split(new char[] { ',' });
-            foreach (var item in tempData)
+            foreach (var item in recentData.Split(new char[] { ',' }))
             {
                 recentItems.Add(new ComboboxSearchItem(item));
             }
