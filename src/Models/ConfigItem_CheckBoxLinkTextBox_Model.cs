@@ -116,8 +116,7 @@ namespace JalmeRix.Models
       public XElement CreateXMLElement_CheckBox()
       {
          // The check state is written as "Y" or "N", for example <entry name="X">Y</entry>.
-         string Value = Input ? "Y" : "N";
-         XElement el = new XElement("entry", Value);
+         XElement el = new XElement("entry", Input ? "Y" : "N");
          el.SetAttributeValue("name", Entry);
          return el;
       }

@@ -60,8 +60,7 @@ namespace JalmeRix.Models
 
       public XElement CreateXMLElement()
       {
-         string Value = Input ? "Y" : "N"; 
-         XElement el = new XElement("entry", Value);
+         XElement el = new XElement("entry", Input ? "Y" : "N");
          el.SetAttributeValue("name", Entry);
          return el;
       }
