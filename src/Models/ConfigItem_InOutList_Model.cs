@@ -305,7 +305,7 @@ namespace JalmeRix.Models
             this.RemainingItems = new ObservableCollection<object>();
             this.Items = new ObservableCollection<object>();
             Items.CollectionChanged += Items_CollectionChanged;
-            Items.CollectionChanged += Items_CollectionChanged2;
+            Items.CollectionChanged += RaiseItemsHasChanged;
             RemainingItems.CollectionChanged += RemainingItems_CollectionChanged;
         }
 
@@ -317,8 +317,8 @@ namespace JalmeRix.Models
         {
             Items.CollectionChanged -= Items_CollectionChanged;
             Items.CollectionChanged += Items_CollectionChanged;
-            Items.CollectionChanged -= Items_CollectionChanged2;
-            Items.CollectionChanged += Items_CollectionChanged2;
+            Items.CollectionChanged -= RaiseItemsHasChanged;
+            Items.CollectionChanged += RaiseItemsHasChanged;
             RemainingItems.CollectionChanged -= RemainingItems_CollectionChanged;
             RemainingItems.CollectionChanged += RemainingItems_CollectionChanged;
         }
@@ -370,7 +370,7 @@ namespace JalmeRix.Models
             remove { _ItemsHasChanged = (NotifyCollectionChangedEventHandler)Delegate.Remove(_ItemsHasChanged, value); }
         }
 
-        void Items_CollectionChanged2(object sender, NotifyCollectionChangedEventArgs e)
+        void RaiseItemsHasChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             if (_ItemsHasChanged != null) { _ItemsHasChanged(this, e); }
         }
@@ -392,11 +392,11 @@ namespace JalmeRix.Models
                 }
                 // The overlap check is quadratic, which is acceptable for short UI lists. Equals
                 // is used, so value-equal copies also count as overlap.
-                foreach (var item_item in items)
+                foreach (var item in items)
                 {
-                    foreach (var item_remainingItem in RemainingItems)
+                    foreach (var remainingItem in RemainingItems)
                     {
-                        if (item_remainingItem.Equals(item_item))
+                        if (remainingItem.Equals(item))
                         {
                             result.IsValid = false;
                             result.Message = Entry + " has invalid items (Item found in RemainingItems)";
