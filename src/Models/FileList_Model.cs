@@ -16,7 +16,7 @@ namespace JalmeRix.Models
         /// <summary>
         /// Lets the caller tell after the dialog whether it was confirmed or dismissed.
         /// </summary>
-        private bool oKClicked = false;
+        private bool okClicked = false;
         public FileList_Model()
         {
             this.FilenamesActive = new ObservableCollection<string>();
@@ -91,11 +91,11 @@ namespace JalmeRix.Models
         {
             get
             {
-                return oKClicked;
+                return okClicked;
             }
             set
             {
-                oKClicked = value;
+                okClicked = value;
                 this.OnPropertyChanged("OKClicked");
             }
         }
