@@ -23,8 +23,8 @@ namespace JalmeRix.Validators {
             // Non-string values, including null, fail with no error message. An unset binding that
             // passes null will therefore show as invalid.
             if (value is string) {
-                string counter = (value as string);
-                if (counter.Length > 64) {
+                string text = (value as string);
+                if (text.Length > 64) {
                     return new ValidationResult(false, "Text entered is too long.");
                 }
                 else {
