@@ -45,10 +45,10 @@ namespace JalmeRix.Controls
 
         private void ItemDelete_Btn_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            Image update = sender as Image;
+            Image deleteImage = sender as Image;
             // The clicked image sits inside the item template, so its DataContext is the list
             // entry to move back to the remaining list.
-            ConfigModel.MoveToRemainingItems(update.DataContext);
+            ConfigModel.MoveToRemainingItems(deleteImage.DataContext);
         }
 
         private void RemainingList_LstBx_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
