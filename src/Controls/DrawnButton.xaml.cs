@@ -16,7 +16,7 @@ namespace JalmeRix.Controls
         public string ToolTipText
         {
             get { return (string)GetValue(ToolTipText_Property); }
-            set { SetValue(ToolTipText_Property, (string)value); }
+            set { SetValue(ToolTipText_Property, value); }
         }
 
         /// <summary>

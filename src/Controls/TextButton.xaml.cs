@@ -18,7 +18,7 @@ namespace JalmeRix.Controls
         public string ToolTipText
         {
             get { return (string)GetValue(ToolTipText_Property); }
-            set { SetValue(ToolTipText_Property, (string)value); }
+            set { SetValue(ToolTipText_Property, value); }
         }
         
         /// <summary>
@@ -29,7 +29,7 @@ namespace JalmeRix.Controls
         public string Text
         {
             get { return (string)GetValue(Text_Property); }
-            set { SetValue(Text_Property, (string)value); }
+            set { SetValue(Text_Property, value); }
         }
 
         public static readonly DependencyProperty Enabled_Property = DependencyProperty.Register("IsEnabled", typeof(string), typeof(TextButton));
