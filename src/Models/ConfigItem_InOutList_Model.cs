@@ -418,10 +418,10 @@ namespace JalmeRix.Models
             int count = 0;
             foreach(var item in Items)
             {
-                // Every item is cast to Configuration_Base_Model and its Name to
-                // ConfigItem_Base_Model; any other item type throws InvalidCastException.
+                // Every item is cast to Configuration_Base_Model; any other item type throws
+                // InvalidCastException.
                 var config = (Configuration_Base_Model)item;
-                XElement entry = new XElement("entry", ((ConfigItem_Base_Model)config.Name).Input);
+                XElement entry = new XElement("entry", config.Name.Input);
                 entry.SetAttributeValue("name", name);
                 objects[count++] = entry;
             }
